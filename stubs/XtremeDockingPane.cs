@@ -53,11 +53,21 @@ namespace AxXtremeDockingPane
             group.Tag = (DockStyle)direction;
             XtremeDockingPane.Pane pane = new XtremeDockingPane.Pane(this);
             group.TabPages.Add(pane.Page);
+            group.Selected += new TabControlEventHandler(Group_Selected);
             groups.Add(group);
             Parent.Controls.Add(group);
             group.BringToFront();
             Arrange();
             return pane;
+        }
+
+        private void Group_Selected(object sender, TabControlEventArgs e)
+        {
+            // Picking a tab that was not in front activates its pane: action 14.
+            if (Action != null)
+            {
+                Action(this, new _DDockingPaneEvents_ActionEvent(14, (XtremeDockingPane.Pane)e.TabPage.Tag));
+            }
         }
 
         internal void RemoveGroup(TabControl group)
@@ -120,6 +130,7 @@ namespace XtremeDockingPane
         internal Pane(AxXtremeDockingPane.AxDockingPane manager)
         {
             this.manager = manager;
+            Page.Tag = this;
         }
 
         public string Title
@@ -154,6 +165,11 @@ namespace XtremeDockingPane
 
         public void Select()
         {
+            TabControl group = (TabControl)Page.Parent;
+            group.SelectedTab = Page;
+            // Under Mono a clicked tab strip takes the focus after the selection events, and the page
+            // shows only then: the focus moves once they are done.
+            group.BeginInvoke(new MethodInvoker(delegate { Page.Controls[0].Focus(); }));
         }
     }
 }

@@ -17,5 +17,21 @@ namespace DockingPane.Tests
                 Assert.All(group.TabPages.Cast<TabPage>(), page => Assert.IsType<frmPane>(page.Controls.Cast<Control>().Single()));
             }
         }
+
+        [Fact]
+        public void PickingPaneATabBringsItForwardWithTheFocusInItsWindow()
+        {
+            using (frmMain form = new frmMain())
+            {
+                form.Show();
+                TabControl group = form.Controls.OfType<TabControl>().Single();
+                TabPage paneA = group.TabPages.Cast<TabPage>().Single(page => page.Text == "Pane A");
+                Assert.Equal("Pane B", group.SelectedTab.Text);
+                group.SelectedTab = paneA;
+                Application.DoEvents();
+                Assert.Same(paneA, group.SelectedTab);
+                Assert.True(paneA.Controls[0].Focused);
+            }
+        }
     }
 }
