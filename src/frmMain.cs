@@ -130,7 +130,7 @@ namespace DockingPane
         {
             // Only action code 14 is handled; every other action is left to the manager's default
             // behaviour.
-            if ((int)e.action == 14)
+            if (e.action == 14)
             {
                 e.pane.Select();  
             }
