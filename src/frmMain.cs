@@ -88,7 +88,7 @@ namespace DockingPane
             DockingManager.Options.AlphaDockingContext = true;
             DockingManager.Options.ShowCaptionMaximizeButton = false;
             // A zero flag value turns off every tab close button.
-            DockingManager.Options.ShowCloseTabButton = (XtremeDockingPane.DockingPaneTabButtonFlags)0;
+            DockingManager.Options.ShowCloseTabButton = 0;
             DockingManager.Options.ShowFloatingFramePinButton = false;
             DockingManager.Options.ShowContentsWhileDragging = true;
             DockingManager.Options.ShowDockingContextStickers = true;
