@@ -95,7 +95,6 @@ namespace DockingPane
             DockingManager.Options.HideGroupOnButtonClick = true;
             DockingManager.Options.ClientMargin = 0;
             DockingManager.Options.HideClient = true;
-            DockingManager.Options.UseSplitterTracker = DockingManager.Options.UseSplitterTracker;
             DockingManager.Options.ThemedFloatingFrames = true;
             DockingManager.Options.LunaColors = false;
             DockingManager.Options.FloatingFrameCaption = "Panes";

@@ -116,7 +116,6 @@ namespace XtremeDockingPane
         public bool HideGroupOnButtonClick { get; set; }
         public int ClientMargin { get; set; }
         public bool HideClient { get; set; }
-        public bool UseSplitterTracker { get; set; }
         public bool ThemedFloatingFrames { get; set; }
         public bool LunaColors { get; set; }
         public string FloatingFrameCaption { get; set; }
